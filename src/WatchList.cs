@@ -41,14 +41,14 @@ namespace ZalleDor
 
                 if (ApplicationPath.FileExists(folderPath))
                 {
-                    List<string> files = FileFunctions.ReadAsciiFile(folderPath, true);
+                    List<string> lines = FileFunctions.ReadAsciiFile(folderPath, true);
 
-                    foreach (string fileRead in files)
+                    foreach (string line in lines)
                     {
                         VariablesWatchListRecords vars = new VariablesWatchListRecords();
                         // Each line needs a call and a note; a line with fewer than two fields
                         // throws, stopping the load with the lines before it kept.
-                        List<string> dataFound = StringFunctions.ParseCommaDelimitedData(fileRead);
+                        List<string> dataFound = StringFunctions.ParseCommaDelimitedData(line);
                         vars.Call = dataFound[0];
                         vars.Description = dataFound[1];
                         WatchListRecords.WatchlistRecords.Add(vars);
