@@ -45,13 +45,13 @@ namespace ZalleDor
 
                     foreach (string line in lines)
                     {
-                        VariablesWatchListRecords vars = new VariablesWatchListRecords();
+                        VariablesWatchListRecords record = new VariablesWatchListRecords();
                         // Each line needs a call and a note; a line with fewer than two fields
                         // throws, stopping the load with the lines before it kept.
                         List<string> dataFound = StringFunctions.ParseCommaDelimitedData(line);
-                        vars.Call = dataFound[0];
-                        vars.Description = dataFound[1];
-                        WatchListRecords.WatchlistRecords.Add(vars);
+                        record.Call = dataFound[0];
+                        record.Description = dataFound[1];
+                        WatchListRecords.WatchlistRecords.Add(record);
                     }
                 }
             }
@@ -65,9 +65,9 @@ namespace ZalleDor
         public static string SearchWatchList(string Callsign)
         {
             // The match is exact and case-sensitive; no match gives an empty string.
-            VariablesWatchListRecords test = WatchListRecords.WatchlistRecords.Find(c => c.Call == Callsign);
-            if (test != null)
-                return test.Description;
+            VariablesWatchListRecords record = WatchListRecords.WatchlistRecords.Find(c => c.Call == Callsign);
+            if (record != null)
+                return record.Description;
             else
                 return "";
         }
@@ -76,8 +76,8 @@ namespace ZalleDor
         {
             try
             {
-                VariablesWatchListRecords test = WatchListRecords.WatchlistRecords.Find(c => c.Call == Callsign);
-                if (test != null)
+                VariablesWatchListRecords record = WatchListRecords.WatchlistRecords.Find(c => c.Call == Callsign);
+                if (record != null)
                     return true;
                 else
                     return false;
