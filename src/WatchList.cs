@@ -18,20 +18,20 @@ namespace ZalleDor
         public static void OpenWatchListFile()
         {
 
-            string folderPath = MainWorker.userPathSettings;
+            string path = MainWorker.userPathSettings;
             // The watch list sits in the companion program's folder, found by swapping the program
             // name in this program's user settings path.
-            folderPath = folderPath.Replace("TN-QSO-Party", "ACLog");
+            path = path.Replace("TN-QSO-Party", "ACLog");
 
             // A missing folder returns before the list is cleared, so any records already loaded
             // stay in place.
-            if (!ApplicationPath.DirectoryExists(folderPath))
+            if (!ApplicationPath.DirectoryExists(path))
                 return;
 
 
             string fileName = "WatchList.txt";
 
-            folderPath += @"\" + fileName;
+            path += @"\" + fileName;
 
             try
             {
@@ -39,9 +39,9 @@ namespace ZalleDor
                 // the file is missing the list stays empty.
                 WatchListRecords.WatchlistRecords.Clear();
 
-                if (ApplicationPath.FileExists(folderPath))
+                if (ApplicationPath.FileExists(path))
                 {
-                    List<string> lines = FileFunctions.ReadAsciiFile(folderPath, true);
+                    List<string> lines = FileFunctions.ReadAsciiFile(path, true);
 
                     foreach (string line in lines)
                     {
